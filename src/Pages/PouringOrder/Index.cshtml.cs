@@ -1,7 +1,5 @@
 using Zalvotia.Ics.PouringOrder.Localization;
-using Zalvotia.Ics.PouringOrder.Web.Menus;
 using Microsoft.AspNetCore.Mvc.RazorPages;
-using Volo.Abp.UI.Navigation;
 
 namespace Zalvotia.Ics.PouringOrder.Web.Pages.PouringOrder
 {

@@ -4,7 +4,6 @@ using Zalvotia.Ics.PouringOrder.Enums;
 using Microsoft.AspNetCore.Mvc;
 using Zalvotia.Ics.PouringOrder.Localization;
 using Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form;
-using Volo.Abp.Validation;
 
 namespace Zalvotia.Ics.PouringOrder.Web.Pages.PouringOrder.Records.PouringOrderRecord.ViewModels;
 
