@@ -119,7 +119,7 @@ public class PouringOrderTests : IDisposable
     {
         var record = new PouringOrderRecord
         {
-            Id = Guid.NewGuid(), ComponentId = Guid.NewGuid(), Name = "Slab A", PouringTime = new DateTime(2026, 12, 1),
+            Id = Guid.NewGuid(), Name = "Slab A", PouringTime = new DateTime(2026, 12, 1),
             Recipe = "R-7", CubicMeter = 2.5f, Sling = "S1", State = PouringOrderCheckState.Success,
             QualityState = quality, QualityUserName = "someone", QualityTime = new DateTime(2026, 11, 5),
             SecurityState = security, SecurityUserName = "someone"

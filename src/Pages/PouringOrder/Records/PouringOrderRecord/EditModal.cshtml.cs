@@ -17,7 +17,7 @@ public class EditModalModel : PouringOrderPageModel
     [BindProperty(SupportsGet = true)]
     public Guid Id { get; set; }
 
-    public Guid ComponentId { get; set; }
+    public Guid? ComponentId { get; set; }
 
     [BindProperty]
     public ViewModels.EditPouringOrderRecordViewModel ViewModel { get; set; }
@@ -32,8 +32,7 @@ public class EditModalModel : PouringOrderPageModel
     public virtual async Task OnGetAsync()
     {
         var dto = await _service.GetAsync(Id);
-        // Value throws if the record has no component; the page needs ComponentId to render.
-        ComponentId = dto.ComponentId.Value;
+        ComponentId = dto.ComponentId;
         ViewModel = ObjectMapper.Map<PouringOrderRecordDto, ViewModels.EditPouringOrderRecordViewModel>(dto);
     }
 
